@@ -7,7 +7,7 @@ namespace MinesweeperFlag.MainPatch
 {
     [HarmonyPatch(typeof(scrController))]
     [HarmonyPatch("ValidInputWasTriggered")]
-    static class Test
+    static class ToggleFlagOnRightClick
     {
         static bool Prefix()
         {
