@@ -29,11 +29,11 @@ namespace MinesweeperFlag.MainPatch
                     {
 
 
-                        GameObject gb= hit.collider.gameObject;
+                        GameObject floor= hit.collider.gameObject;
 
 
 
-                        Transform existingFlag= gb.transform.Find("Flag");
+                        Transform existingFlag= floor.transform.Find("Flag");
 
                         if(existingFlag != null)
                         {
@@ -43,7 +43,7 @@ namespace MinesweeperFlag.MainPatch
 
                         GameObject childGameObject = new GameObject("Flag");
 
-                        childGameObject.transform.SetParent(gb.transform);
+                        childGameObject.transform.SetParent(floor.transform);
 
                         childGameObject.transform.localPosition=new Vector3(0,0,0);
                         childGameObject.transform.localScale = new Vector3(0.5f, 0.5f, 0.5f);
